@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Collections.Generic;
-using Telnotra.Entities;
+using Zeion.Entities;
 
 namespace Evlatia.Entities
 {
@@ -22,7 +22,7 @@ namespace Evlatia.Entities
 			// These defaults match the ones Extract falls back to: Activo status and "D" for the
 			// DESTINO type.
 			this._nombre = string.Empty;
-			this._status = Status.Activo;
+			this._status = Status.ACTIVO;
 			this._tipo = TipoBanco.DESTINO;
 		}
 
@@ -66,7 +66,7 @@ namespace Evlatia.Entities
 			this._nombre =		Entity.GetString(reader, "Nombre");
 			// Status is read from the lowercase "cvestatus" column and defaults to Activo when the
 			// column is missing.
-			this._status =		Entidad.GetStatus(reader, "cvestatus", Status.Activo);
+			this._status =		Entidad.GetStatus(reader, "cvestatus", Status.ACTIVO);
 			// Type is read from CveTipo. Any code other than "O" or "D" ends up as DESTINO.
 			this._tipo =		TipoBancoHelper.FromReader(reader, "CveTipo", "D");
 		}
@@ -192,7 +192,7 @@ namespace Evlatia.Entities
 	{
 		public Pagos Pagos { get; set; }
 		public PagosCreditos Creditos { get; set; }
-		public Politicas.Comprobantes Comprobantes { get; set; }
+		public Comprobantes Comprobantes { get; set; }
 		public Ventas.Ventas Documentos { get; set; }
 
 		public InfoPagoCredito()
@@ -426,7 +426,7 @@ namespace Evlatia.Entities
 		/// assigned.
 		/// </summary>
 		public PagoCredito Anterior { get; set; }
-		public Politicas.Comprobante Comprobante { get; set; }
+		public Comprobante Comprobante { get; set; }
 
 		/// <summary>
 		/// Constructor por defecto.
@@ -665,8 +665,8 @@ namespace Evlatia.Entities
 			// CANCELACION as its origin, while a missing CveOrigen column goes through the "V"
 			// default.
 			this._origen = TipoOrigenSaldoAFavor.CANCELACION;
-			this._devolver = Logical.No;
-			this._status = Status.Activo;
+			this._devolver = Logical.NO;
+			this._status = Status.ACTIVO;
 		}
 
 		/// <summary>
@@ -805,7 +805,7 @@ namespace Evlatia.Entities
 			this._asegurado = string.Empty;
 			this._serie = string.Empty;
 			this._folio = 0;
-			this._status = Status.Activo;
+			this._status = Status.ACTIVO;
 		}
 
 		/// <summary>
@@ -960,7 +960,7 @@ namespace Evlatia.Entities
 		{
 			this._idCaja = 0;
 			this._fecha = DateTime.MinValue;
-			this._tieneMovimientos = Logical.No;
+			this._tieneMovimientos = Logical.NO;
 			// A new instance starts as CERRADA, but Extract falls back to "A" when
 			// StatusMovimiento is missing. The in-memory default and the loaded default differ.
 			this._status = StatusCaja.CERRADA;

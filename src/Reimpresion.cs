@@ -108,7 +108,7 @@ namespace Evlatia.Entities
 		/// </summary>
 		public static OrigenComprobante FromReader(IDataReader reader, string name = "CveOrigen", string defaultValue = "V")
 		{
-			return FromString(Telnotra.Entities.Entity.GetString(reader, name, defaultValue));
+			return FromString(Zeion.Entities.Entity.GetString(reader, name, defaultValue));
 		}
 	}
 }
