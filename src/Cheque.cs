@@ -187,6 +187,7 @@ namespace Evlatia.Entities
       _cuentaDestino = Entity.GetString(reader, "CuentaDestino");
       _rfcOrigen = Entity.GetString(reader, "RFCOrigen");
       _rfcDestino = Entity.GetString(reader, "RFCDestino");
+      _spei = Entity.GetInt(reader, "Spei") != 0;
       _sello = Entity.GetString(reader, "Sello");
       _numeroCertificado = Entity.GetString(reader, "NumeroCertificado");
       _cadenaCDA = Entity.GetString(reader, "CadenaCDA");

@@ -73,17 +73,17 @@ namespace Evlatia.Entities.Tests
     public void Cheques_y_transferencias()
     {
       Cheques cheques = new Cheques(Filas.Leer("Id,IdPago,IdBanco,IdBancoDestino,Fecha,Folio,Banco,BancoDestino,Cuenta,CuentaDestino,"
-        + "RFCOrigen,RFCDestino,Sello,NumeroCertificado,CadenaCDA,cvestatus",
-        new object[] { 1u, 20u, 3u, 4u, D1, "000123", "Banco Uno", "Banco Dos", "111", "222", "AAA010101AAA", "BBB020202BBB", "sello", "300010", "||cda||", "A" },
-        new object[] { 2u, 21u, 5u, DBNull.Value, D2, "000124", "Banco Tres", DBNull.Value, "333", DBNull.Value, "CCC030303CCC", DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, "I" }));
+        + "RFCOrigen,RFCDestino,Spei,Sello,NumeroCertificado,CadenaCDA,cvestatus",
+        new object[] { 1u, 20u, 3u, 4u, D1, "000123", "Banco Uno", "Banco Dos", "111", "222", "AAA010101AAA", "BBB020202BBB", true, "sello", "300010", "||cda||", "A" },
+        new object[] { 2u, 21u, 5u, DBNull.Value, D2, "000124", "Banco Tres", DBNull.Value, "333", DBNull.Value, "CCC030303CCC", DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, "I" }));
 
       Cheque c = cheques[0];
       Assert.Equal((1u, 20u, 3u, 4u, D1, "000123", "Banco Uno", "Banco Dos"), (c.Id, c.IdPago, c.IdBanco, c.IdBancoDestino, c.Fecha, c.Folio, c.Banco, c.BancoDestino));
-      Assert.Equal(("111", "222", "AAA010101AAA", "BBB020202BBB", "sello", "300010", "||cda||", Status.ACTIVO),
-        (c.Cuenta, c.CuentaDestino, c.RFCOrigen, c.RFCDestino, c.Sello, c.NumeroCertificado, c.CadenaCDA, c.Status));
+      Assert.Equal(("111", "222", "AAA010101AAA", "BBB020202BBB", true, "sello", "300010", "||cda||", Status.ACTIVO),
+        (c.Cuenta, c.CuentaDestino, c.RFCOrigen, c.RFCDestino, c.Spei, c.Sello, c.NumeroCertificado, c.CadenaCDA, c.Status));
       c = cheques[1];
-      Assert.Equal((2u, 21u, 5u, 0u, D2, "Banco Tres", "", "333", "", "CCC030303CCC", "", "", Status.INACTIVO),
-        (c.Id, c.IdPago, c.IdBanco, c.IdBancoDestino, c.Fecha, c.Banco, c.BancoDestino, c.Cuenta, c.CuentaDestino, c.RFCOrigen, c.RFCDestino, c.Sello, c.Status));
+      Assert.Equal((2u, 21u, 5u, 0u, D2, "Banco Tres", "", "333", "", "CCC030303CCC", "", false, "", Status.INACTIVO),
+        (c.Id, c.IdPago, c.IdBanco, c.IdBancoDestino, c.Fecha, c.Banco, c.BancoDestino, c.Cuenta, c.CuentaDestino, c.RFCOrigen, c.RFCDestino, c.Spei, c.Sello, c.Status));
     }
 
     [Fact]
