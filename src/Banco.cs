@@ -642,11 +642,7 @@ namespace Evlatia.Entities
 	/// </summary>
 	public class SaldoAFavor : Auditoria {
 		private uint _idOrigen;
-		/// <summary>
-		/// The field is spelled _idCliete but is exposed as IdCliente and loaded from the IdCliente
-		/// column.
-		/// </summary>
-		private uint _idCliete;
+		private uint _idCliente;
 		private decimal _importe;
 		private decimal _saldo;
 		private TipoOrigenSaldoAFavor _origen;
@@ -658,7 +654,7 @@ namespace Evlatia.Entities
 		/// </summary>
 		public SaldoAFavor() {
 			this._idOrigen = 0;
-			this._idCliete = 0;
+			this._idCliente = 0;
 			this._importe = decimal.Zero;
 			this._saldo = decimal.Zero;
 			// These defaults do not all match the Extract fallbacks. A new instance uses
@@ -679,8 +675,8 @@ namespace Evlatia.Entities
 			set { _idOrigen = value; }
 		}
 		public uint IdCliente {
-			get { return _idCliete; }
-			set { _idCliete = value; }
+			get { return _idCliente; }
+			set { _idCliente = value; }
 		}
 		public decimal Importe {
 			get { return _importe; }
@@ -713,7 +709,7 @@ namespace Evlatia.Entities
 			// at or below Importe.
 			base.Extract(reader);
 			this._idOrigen = Entity.GetUInt(reader, "IdOrigen");
-			this._idCliete = Entity.GetUInt(reader, "IdCliente");
+			this._idCliente = Entity.GetUInt(reader, "IdCliente");
 			this._importe = Entity.GetDecimal(reader, "Importe");
 			this._saldo = Entity.GetDecimal(reader, "Saldo");
 			this._origen = TipoOrigenSaldoAFavorHelper.FromReader(reader, "CveOrigen", "V");
