@@ -322,7 +322,6 @@ namespace Evlatia.Entities
             _nombreUsoCfdi = string.Empty;
             _tipoRelacion = 0;
             _idCaja = 0;
-            _esUltracredito = false;
         }
 
         public EmisionComprobante( IDataReader reader ) : this()
